@@ -1,0 +1,28 @@
+using System.Web.Mvc;
+using LoggingDemo.BusinessLogic;
+using LoggingDemo.DependencyInjection;
+
+namespace LoggingDemo.Controllers
+{
+    [HandleError]
+    public class HomeController : Controller
+    {
+        public ActionResult Index()
+        {
+            ViewData["Message"] = "Welcome to ASP.NET MVC!";
+
+
+            // This is a business logic object wrapped in our IoC
+            // explicitly resolved
+            var i = IoC.Resolve<IMyBusinessLogic>();
+            i.GetMyBusinessLogic(1234);
+
+            return View();
+        }
+
+        public ActionResult About()
+        {
+            return View();
+        }
+    }
+}

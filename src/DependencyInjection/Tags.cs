@@ -1,0 +1,7 @@
+namespace LoggingDemo.DependencyInjection
+{
+    public static class Tags
+    {
+        public const string Log = "Log";
+    }
+}
