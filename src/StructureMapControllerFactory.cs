@@ -1,13 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.Web.Mvc;
+using System.Web.Routing;
 using StructureMap;
 
 namespace LoggingDemo
 {
     public class StructureMapControllerFactory : DefaultControllerFactory
     {
-        protected override IController GetControllerInstance(Type controllerType)
+        protected override IController GetControllerInstance(RequestContext requestContext, Type controllerType)
         {
             if (controllerType == null)
                 return null;

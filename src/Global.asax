@@ -1,0 +1,1 @@
+<%@ Application Inherits="LoggingDemo.MvcApplication" Language="C#" %>

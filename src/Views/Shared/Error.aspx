@@ -1,0 +1,2 @@
+<%@ Page Inherits="System.Web.Mvc.ViewPage" %>
+<h2>Sorry, an error occurred while processing your request.</h2>

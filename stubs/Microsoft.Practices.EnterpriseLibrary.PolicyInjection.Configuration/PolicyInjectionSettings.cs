@@ -1,0 +1,44 @@
+// Stand-in for Enterprise Library's policyInjection section: <policy> has <tag match=""/> rules, <handler type=""/>.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+using Microsoft.Practices.Unity.InterceptionExtension;
+
+namespace Microsoft.Practices.EnterpriseLibrary.PolicyInjection.Configuration
+{
+    public class PolicyInjectionSettings : IConfigurationSectionHandler
+    {
+        private XmlNode _section;
+
+        public object Create(object parent, object configContext, XmlNode section)
+        {
+            return new PolicyInjectionSettings { _section = section };
+        }
+
+        public IEnumerable<ICallHandler> GetHandlers(MethodBase method, object target)
+        {
+            var parameterTypes = method.GetParameters().Select(p => p.ParameterType).ToArray();
+            var tags = new MemberInfo[] { target.GetType(), target.GetType().GetMethod(method.Name, parameterTypes) }
+                .SelectMany(m => m.GetCustomAttributes(typeof(TagAttribute), true)).Select(t => ((TagAttribute)t).Tag);
+            return from XmlElement policy in _section.SelectNodes("policy")
+                   where policy.SelectNodes("tag").Cast<XmlElement>().All(rule => tags.Contains(rule.GetAttribute("match")))
+                   from XmlElement handler in policy.SelectNodes("handler")
+                   select CreateHandler(handler);
+        }
+
+        private static ICallHandler CreateHandler(XmlElement element)
+        {
+            var attributes = new NameValueCollection();
+            foreach (XmlAttribute attribute in element.Attributes)
+            {
+                attributes.Add(attribute.Name, attribute.Value);
+            }
+            attributes.Remove("type");
+            return (ICallHandler)Activator.CreateInstance(Type.GetType(element.GetAttribute("type"), true), attributes);
+        }
+    }
+}
