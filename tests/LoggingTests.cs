@@ -34,10 +34,11 @@ namespace LoggingDemo.Tests
             const string parameters = " Parameters: [[(Int64) id =  '1234']]";
             const string returned = " Return Value: [(LoggingDemo.Models.MyBusinessObject)  Properties: [[(Int64) Id = '1234'], [(String) Name = 'My Name'], [(DateTime) Date = '";
             var expected = new[] { "Entering " + outer + parameters, "Entering " + inner + parameters, "Leaving " + inner + returned, "Leaving " + outer + returned };
-            Assert.Equal(expected.Length, Logged.Length);
+            var logged = Logged;
+            Assert.Equal(expected.Length, logged.Length);
             for (var i = 0; i < expected.Length; i++)
             {
-                Assert.StartsWith("DEBUG MyLog " + expected[i], Logged[i]);
+                Assert.StartsWith("DEBUG MyLog " + expected[i], logged[i]);
             }
         }
 

@@ -23,7 +23,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.PolicyInjection.Configuration
         {
             var parameterTypes = method.GetParameters().Select(p => p.ParameterType).ToArray();
             var tags = new MemberInfo[] { target.GetType(), target.GetType().GetMethod(method.Name, parameterTypes) }
-                .SelectMany(m => m.GetCustomAttributes(typeof(TagAttribute), true)).Select(t => ((TagAttribute)t).Tag);
+                .SelectMany(m => m.GetCustomAttributes(typeof(TagAttribute), true)).Select(t => ((TagAttribute)t).Tag).ToList();
             return from XmlElement policy in _section.SelectNodes("policy")
                    where policy.SelectNodes("tag").Cast<XmlElement>().All(rule => tags.Contains(rule.GetAttribute("match")))
                    from XmlElement handler in policy.SelectNodes("handler")
