@@ -1,4 +1,4 @@
-// Stand-in for Enterprise Library's policyInjection section: <policy> has <tag match=""/> rules, <handler type=""/>.
+// Stand-in for Enterprise Library's policyInjection section.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -27,18 +27,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.PolicyInjection.Configuration
             return from XmlElement policy in _section.SelectNodes("policy")
                    where policy.SelectNodes("tag").Cast<XmlElement>().All(rule => tags.Contains(rule.GetAttribute("match")))
                    from XmlElement handler in policy.SelectNodes("handler")
-                   select CreateHandler(handler);
-        }
-
-        private static ICallHandler CreateHandler(XmlElement element)
-        {
-            var attributes = new NameValueCollection();
-            foreach (XmlAttribute attribute in element.Attributes)
-            {
-                attributes.Add(attribute.Name, attribute.Value);
-            }
-            attributes.Remove("type");
-            return (ICallHandler)Activator.CreateInstance(Type.GetType(element.GetAttribute("type"), true), attributes);
+                   select (ICallHandler)Activator.CreateInstance(Type.GetType(handler.GetAttribute("type"), true), new NameValueCollection());
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Enterprise Library's policy injection proxy: runs the matching call handlers, then the target.
+// Stand-in for Enterprise Library's policy injection proxy.
 using System;
 using System.Linq;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Stand-in for Enterprise Library's PolicyInjection (not served here).
+// Stand-in for Enterprise Library's PolicyInjection.
 using System.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.PolicyInjection.Configuration;
 

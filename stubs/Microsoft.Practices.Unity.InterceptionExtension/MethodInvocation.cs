@@ -1,4 +1,4 @@
-// Stand-in for Unity.Interception's method invocation, over a remoting call message.
+// Stand-in for Unity.Interception's method invocation.
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 
