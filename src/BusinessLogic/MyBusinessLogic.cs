@@ -11,8 +11,7 @@ namespace LoggingDemo.BusinessLogic
         public MyBusinessObject GetMyBusinessLogic(long id)
         {
             // call through to the interceptable method
-            IMyBusinessLogic i = IoC.Resolve<IMyBusinessLogic>(this);
-            return i.GetMyOtherBusinessLogic(id);
+            return IoC.Resolve<IMyBusinessLogic>(this).GetMyOtherBusinessLogic(id);
 
         }
 

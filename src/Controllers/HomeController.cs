@@ -14,8 +14,7 @@ namespace LoggingDemo.Controllers
 
             // This is a business logic object wrapped in our IoC
             // explicitly resolved
-            var i = IoC.Resolve<IMyBusinessLogic>();
-            i.GetMyBusinessLogic(1234);
+            IoC.Resolve<IMyBusinessLogic>().GetMyBusinessLogic(1234);
 
             return View();
         }
